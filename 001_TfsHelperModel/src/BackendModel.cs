@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.Metadata;
-using Telerik.OpenAccess.Metadata.Fluent;
-using Telerik.OpenAccess.Query;
-using Telerik.OpenAccess.Metadata.Fluent.Advanced;
 
 namespace TfsHelper.Model
 {

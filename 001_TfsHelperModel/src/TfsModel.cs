@@ -3,7 +3,6 @@ namespace TfsHelper.Model {
     using Telerik.OpenAccess;
     using Telerik.OpenAccess.Metadata;
     using Telerik.OpenAccess.Data.Common;
-    using Telerik.OpenAccess.Metadata.Fluent;
     
     
     /// <summary>
