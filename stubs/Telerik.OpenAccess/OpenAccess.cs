@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
 using System.Data.Common;
 using System.Globalization;
@@ -161,9 +162,10 @@ namespace Telerik.OpenAccess
 
     /// <summary>
     /// A query over one table: the table is read and the operators run each time it is enumerated
-    /// or executed. Its enumerator is a list's, so Reset works.
+    /// or executed. Its enumerator is a list's, so Reset works; data binding takes the rows as a
+    /// list, so that a query with no rows binds as an empty list.
     /// </summary>
-    class Query<T> : IOrderedQueryable<T>, IQueryProvider
+    class Query<T> : IOrderedQueryable<T>, IQueryProvider, IListSource
     {
         readonly Func<IQueryable> load;
 
@@ -189,6 +191,10 @@ namespace Telerik.OpenAccess
             ((IEnumerable<T>)Execute<IEnumerable<T>>(Expression).ToList()).GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public IList GetList() => this.ToList();
+
+        public bool ContainsListCollection => false;
 
         public IQueryable CreateQuery(Expression expression) => throw new NotSupportedException();
 

@@ -76,6 +76,10 @@ namespace TfsHelper.Tests
         {
             ShowDetail(form =>
             {
+                Filter(form, OtherDay.AddDays(1), OtherDay.AddDays(1));
+                Assert.Empty(Rows(form));
+                Assert.Equal("TOTAL: 00:00", Total(form));
+
                 Filter(form, OtherDay, Today);
                 string today = Today.ToString("MM-dd");
                 Assert.Equal(new[] { today + " 01:38 01.75", today + " 01:53 02.00", today, OtherDay.ToString("MM-dd") + " 00:20 00.25" }, Rows(form));
