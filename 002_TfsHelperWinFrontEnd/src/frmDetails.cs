@@ -115,7 +115,7 @@ namespace TfsHelper.WinFrontEnd
                         string sql = "UPDATE Times SET Start = @start, Finish = @finish WHERE TimeId = @id";
                         context.ExecuteNonQuery(sql,
                                                             new Telerik.OpenAccess.Data.Common.OAParameter("@start", Convert.ToDateTime(row.Cells[3].Value)), 
-                                                            new Telerik.OpenAccess.Data.Common.OAParameter("@finish", Convert.ToDateTime(row.Cells[4].Value)),
+                                                            new Telerik.OpenAccess.Data.Common.OAParameter("@finish", row.Cells[4].Value ?? DBNull.Value),
                                                             new Telerik.OpenAccess.Data.Common.OAParameter("@id", Convert.ToInt32(row.Cells[0].Value)));
                     }
 

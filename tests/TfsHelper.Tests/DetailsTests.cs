@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -27,11 +28,24 @@ namespace TfsHelper.Tests
             }
         }
 
+        /// <summary>Captions of the message boxes shown, each closed as it opens.</summary>
+        readonly List<string> messages = new List<string>();
+
         /// <summary>Shows work item 1's dialog as the program does, acts once it is shown, then closes it.</summary>
-        static void ShowDetail(Action<frmDetails> act)
+        void ShowDetail(Action<frmDetails> act)
         {
             var form = new frmDetails();
             Exception failure = null;
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            answer.Start();
             form.Shown += (sender, e) =>
             {
                 try { act(form); }
@@ -39,6 +53,7 @@ namespace TfsHelper.Tests
                 form.Close();
             };
             form.ShowDetail(1, "Login");
+            answer.Dispose();
             if (failure != null)
                 ExceptionDispatchInfo.Capture(failure).Throw();
         }
@@ -58,6 +73,18 @@ namespace TfsHelper.Tests
             ((DateTimePicker)form.Controls["dtpTo"]).Value = to;
             ((Button)form.Controls["btnFilter"]).PerformClick();
         }
+
+        /// <summary>Types a Finish into the grid as a user does, in the column's format.</summary>
+        static void EditFinish(frmDetails form, int row, DateTime finish)
+        {
+            var grid = Grid(form);
+            grid.CurrentCell = grid.Rows[row].Cells[4];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = finish.ToString("MM/dd/yyyy hh:mm tt");
+            grid.EndEdit();
+        }
+
+        static Button SaveChanges(frmDetails form) => (Button)form.Controls["btnSaveChanges"];
 
         [Fact]
         public void ShowsTodaysEntriesOfTheWorkitemWithTheirTimes()
@@ -84,6 +111,44 @@ namespace TfsHelper.Tests
                 string today = Today.ToString("MM-dd");
                 Assert.Equal(new[] { today + " 01:38 01.75", today + " 01:53 02.00", today, OtherDay.ToString("MM-dd") + " 00:20 00.25" }, Rows(form));
                 Assert.Equal("TOTAL: 03:51", Total(form));
+            });
+        }
+    
+        [Fact]
+        public void SaveChangesWritesTheEditedFinish()
+        {
+            ShowDetail(form =>
+            {
+                EditFinish(form, 0, Today.AddHours(12).AddMinutes(15));
+                SaveChanges(form).PerformClick();
+                Assert.Equal(new[] { "Save" }, messages);
+                Assert.True(form.ChangedData);
+                Assert.False(SaveChanges(form).Enabled);
+
+                Filter(form, Today, Today);
+                string today = Today.ToString("MM-dd");
+                Assert.Equal(new[] { today + " 04:15 04.25", today + " 01:53 02.00", today }, Rows(form));
+                Assert.Equal("TOTAL: 06:08", Total(form));
+            });
+            using (var context = new TfsModel())
+                Assert.Equal(Today.AddHours(12).AddMinutes(15), context.Time.First().Finish);
+        }
+
+        [Fact]
+        public void SaveChangesRefusedShowsTheErrorAndMarksNothingSaved()
+        {
+            ShowDetail(form =>
+            {
+                using (var context = new TfsModel())
+                {
+                    context.ExecuteNonQuery("DROP TABLE Times");
+                    context.SaveChanges();
+                }
+                EditFinish(form, 0, Today.AddHours(12));
+                SaveChanges(form).PerformClick();
+                Assert.Equal(new[] { "Error" }, messages);
+                Assert.False(form.ChangedData);
+                Assert.True(SaveChanges(form).Enabled);
             });
         }
     }
