@@ -51,7 +51,7 @@ namespace TfsHelper.WinFrontEnd
 
             gridTimes.Columns[0].Visible = false;
 
-            lblTotalTime.Text = "TOTAL: " + new TimeSpan(totalTicks).ToString(@"hh\:mm");
+            lblTotalTime.Text = "TOTAL: " + (totalTicks / TimeSpan.TicksPerHour).ToString().PadLeft(2, '0') + new TimeSpan(totalTicks).ToString(@"\:mm");
             // The total is kept in a field, so it must be reset here or the next binding would add
             // onto this one.
             totalTicks = 0;

@@ -101,6 +101,12 @@ namespace TfsHelper.Tests
         [Fact]
         public void FilterShowsTheChosenRangeWithItsOwnTotal()
         {
+            using (var context = new TfsModel())
+            {
+                context.Add(new Time { WorkitemId = 1, Start = OtherDay.AddDays(-2), Finish = OtherDay.AddDays(-2).AddHours(12) });
+                context.Add(new Time { WorkitemId = 1, Start = OtherDay.AddDays(-1), Finish = OtherDay.AddDays(-1).AddHours(13) });
+                context.SaveChanges();
+            }
             ShowDetail(form =>
             {
                 Filter(form, OtherDay.AddDays(1), OtherDay.AddDays(1));
@@ -111,6 +117,9 @@ namespace TfsHelper.Tests
                 string today = Today.ToString("MM-dd");
                 Assert.Equal(new[] { today + " 01:38 01.75", today + " 01:53 02.00", today, OtherDay.ToString("MM-dd") + " 00:20 00.25" }, Rows(form));
                 Assert.Equal("TOTAL: 03:51", Total(form));
+
+                Filter(form, OtherDay.AddDays(-2), OtherDay.AddDays(-1));
+                Assert.Equal("TOTAL: 25:00", Total(form));
             });
         }
     
