@@ -34,16 +34,16 @@ namespace TfsHelper.WinFrontEnd
             this.timeIdDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.workitemIdDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.meetingIdDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.startDataGridViewTextBoxColumn = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn();
-            this.finishDataGridViewTextBoxColumn = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn();
+            this.startDataGridViewDateTimePickerColumn = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn();
+            this.finishDataGridViewDateTimePickerColumn = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn();
             this.Time = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.TFSTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.timeBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.lblTitle = new System.Windows.Forms.Label();
             this.btnFilter = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.lblTotalTime = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.lbl = new System.Windows.Forms.Label();
+            this.lblFrom = new System.Windows.Forms.Label();
+            this.lblTo = new System.Windows.Forms.Label();
             this.dtpTo = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
             this.btnSaveChanges = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridTimes)).BeginInit();
@@ -70,8 +70,8 @@ namespace TfsHelper.WinFrontEnd
             this.timeIdDataGridViewTextBoxColumn,
             this.workitemIdDataGridViewTextBoxColumn,
             this.meetingIdDataGridViewTextBoxColumn,
-            this.startDataGridViewTextBoxColumn,
-            this.finishDataGridViewTextBoxColumn,
+            this.startDataGridViewDateTimePickerColumn,
+            this.finishDataGridViewDateTimePickerColumn,
             this.Time,
             this.TFSTime});
             this.gridTimes.DataSource = this.timeBindingSource;
@@ -103,33 +103,33 @@ namespace TfsHelper.WinFrontEnd
             this.meetingIdDataGridViewTextBoxColumn.Name = "meetingIdDataGridViewTextBoxColumn";
             this.meetingIdDataGridViewTextBoxColumn.Visible = false;
             // 
-            // startDataGridViewTextBoxColumn
+            // startDataGridViewDateTimePickerColumn
             // 
-            this.startDataGridViewTextBoxColumn.CalendarTodayDate = new System.DateTime(2013, 11, 20, 0, 0, 0, 0);
-            this.startDataGridViewTextBoxColumn.Checked = false;
-            this.startDataGridViewTextBoxColumn.CustomFormat = "MM/dd/yyyy hh:mm tt";
-            this.startDataGridViewTextBoxColumn.DataPropertyName = "Start";
-            this.startDataGridViewTextBoxColumn.FillWeight = 150F;
-            this.startDataGridViewTextBoxColumn.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.startDataGridViewTextBoxColumn.HeaderText = "Start";
-            this.startDataGridViewTextBoxColumn.Name = "startDataGridViewTextBoxColumn";
-            this.startDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.startDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.startDataGridViewTextBoxColumn.Width = 178;
+            this.startDataGridViewDateTimePickerColumn.CalendarTodayDate = new System.DateTime(2013, 11, 20, 0, 0, 0, 0);
+            this.startDataGridViewDateTimePickerColumn.Checked = false;
+            this.startDataGridViewDateTimePickerColumn.CustomFormat = "MM/dd/yyyy hh:mm tt";
+            this.startDataGridViewDateTimePickerColumn.DataPropertyName = "Start";
+            this.startDataGridViewDateTimePickerColumn.FillWeight = 150F;
+            this.startDataGridViewDateTimePickerColumn.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.startDataGridViewDateTimePickerColumn.HeaderText = "Start";
+            this.startDataGridViewDateTimePickerColumn.Name = "startDataGridViewDateTimePickerColumn";
+            this.startDataGridViewDateTimePickerColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.startDataGridViewDateTimePickerColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.startDataGridViewDateTimePickerColumn.Width = 178;
             // 
-            // finishDataGridViewTextBoxColumn
+            // finishDataGridViewDateTimePickerColumn
             // 
-            this.finishDataGridViewTextBoxColumn.CalendarTodayDate = new System.DateTime(2013, 11, 20, 0, 0, 0, 0);
-            this.finishDataGridViewTextBoxColumn.Checked = false;
-            this.finishDataGridViewTextBoxColumn.CustomFormat = "MM/dd/yyyy hh:mm tt";
-            this.finishDataGridViewTextBoxColumn.DataPropertyName = "Finish";
-            this.finishDataGridViewTextBoxColumn.FillWeight = 150F;
-            this.finishDataGridViewTextBoxColumn.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.finishDataGridViewTextBoxColumn.HeaderText = "Finish";
-            this.finishDataGridViewTextBoxColumn.Name = "finishDataGridViewTextBoxColumn";
-            this.finishDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.finishDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.finishDataGridViewTextBoxColumn.Width = 177;
+            this.finishDataGridViewDateTimePickerColumn.CalendarTodayDate = new System.DateTime(2013, 11, 20, 0, 0, 0, 0);
+            this.finishDataGridViewDateTimePickerColumn.Checked = false;
+            this.finishDataGridViewDateTimePickerColumn.CustomFormat = "MM/dd/yyyy hh:mm tt";
+            this.finishDataGridViewDateTimePickerColumn.DataPropertyName = "Finish";
+            this.finishDataGridViewDateTimePickerColumn.FillWeight = 150F;
+            this.finishDataGridViewDateTimePickerColumn.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.finishDataGridViewDateTimePickerColumn.HeaderText = "Finish";
+            this.finishDataGridViewDateTimePickerColumn.Name = "finishDataGridViewDateTimePickerColumn";
+            this.finishDataGridViewDateTimePickerColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.finishDataGridViewDateTimePickerColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.finishDataGridViewDateTimePickerColumn.Width = 177;
             // 
             // Time
             // 
@@ -177,23 +177,23 @@ namespace TfsHelper.WinFrontEnd
             this.lblTotalTime.TabIndex = 7;
             this.lblTotalTime.Text = "TOTAL:";
             // 
-            // label3
+            // lblFrom
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(12, 43);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(33, 13);
-            this.label3.TabIndex = 1;
-            this.label3.Text = "From:";
+            this.lblFrom.AutoSize = true;
+            this.lblFrom.Location = new System.Drawing.Point(12, 43);
+            this.lblFrom.Name = "lblFrom";
+            this.lblFrom.Size = new System.Drawing.Size(33, 13);
+            this.lblFrom.TabIndex = 1;
+            this.lblFrom.Text = "From:";
             // 
-            // lbl
+            // lblTo
             // 
-            this.lbl.AutoSize = true;
-            this.lbl.Location = new System.Drawing.Point(169, 42);
-            this.lbl.Name = "lbl";
-            this.lbl.Size = new System.Drawing.Size(23, 13);
-            this.lbl.TabIndex = 3;
-            this.lbl.Text = "To:";
+            this.lblTo.AutoSize = true;
+            this.lblTo.Location = new System.Drawing.Point(169, 42);
+            this.lblTo.Name = "lblTo";
+            this.lblTo.Size = new System.Drawing.Size(23, 13);
+            this.lblTo.TabIndex = 3;
+            this.lblTo.Text = "To:";
             // 
             // dtpTo
             // 
@@ -223,8 +223,8 @@ namespace TfsHelper.WinFrontEnd
             this.ClientSize = new System.Drawing.Size(610, 343);
             this.Controls.Add(this.dtpTo);
             this.Controls.Add(this.dtpFrom);
-            this.Controls.Add(this.lbl);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lblTo);
+            this.Controls.Add(this.lblFrom);
             this.Controls.Add(this.lblTotalTime);
             this.Controls.Add(this.btnSaveChanges);
             this.Controls.Add(this.btnFilter);
@@ -252,14 +252,14 @@ namespace TfsHelper.WinFrontEnd
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnFilter;
         private System.Windows.Forms.BindingSource timeBindingSource;
         private System.Windows.Forms.Label lblTotalTime;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label lbl;
+        private System.Windows.Forms.Label lblFrom;
+        private System.Windows.Forms.Label lblTo;
         private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker dtpTo;
         private System.Windows.Forms.DataGridViewTextBoxColumn timeIdDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn workitemIdDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn meetingIdDataGridViewTextBoxColumn;
-        private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn startDataGridViewTextBoxColumn;
-        private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn finishDataGridViewTextBoxColumn;
+        private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn startDataGridViewDateTimePickerColumn;
+        private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewDateTimePickerColumn finishDataGridViewDateTimePickerColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn Time;
         private System.Windows.Forms.DataGridViewTextBoxColumn TFSTime;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnSaveChanges;
