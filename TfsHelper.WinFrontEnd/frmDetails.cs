@@ -38,7 +38,7 @@ namespace TfsHelper.WinFrontEnd
                     // becomes 100, so it carries into the next hour.
                     int minutes = t.Minutes;
                     var div = minutes / 60.0 * 100;
-                    minutes = Convert.ToInt32((Math.Round(div / 25, MidpointRounding.ToEven) * 25));
+                    minutes = Convert.ToInt32(Math.Round(div / 25, MidpointRounding.ToEven) * 25);
 
                     if(minutes == 100)
                     {
@@ -81,8 +81,8 @@ namespace TfsHelper.WinFrontEnd
 		{
 			using (TfsModel context = new TfsModel())
 			{
-				// The upper bound is 23:59:59 of the day after dtpTo's date part, so entries
-				// starting on the "To" day are included.
+				// The upper bound is 23:59:59 of dtpTo's day, so entries starting on the "To" day
+				// are included.
 				var time = from t in context.Time
 						   where t.WorkitemId == workitemId && t.Start >= dtpFrom.Value && t.Start <= dtpTo.Value.AddDays(1).AddSeconds(-1)
 						   select t;
